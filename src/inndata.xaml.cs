@@ -1,0 +1,42 @@
+using System;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Ink;
+using System.Windows.Media.Animation;
+using System.Windows.Navigation;
+
+
+
+
+namespace Oppg_09
+{
+    public partial class inndata : Page
+    {
+        public inndata()
+        {
+            InitializeComponent();
+        }
+
+        // Executes when the user navigates to this page.
+        protected override void OnNavigatedTo(NavigationEventArgs e)
+        {
+        }
+
+        /// <summary>
+        /// Text boxes go into the query string unescaped, so a value holding '&amp;' or '=' splits
+        /// or renames a parameter on the result page.
+        /// </summary>
+        private void button1_Click(object sender, RoutedEventArgs e)
+        {
+            NavigationService.Navigate(new Uri("/utdata.xaml?" +
+            "Innkjopspris=" + textBox1.Text +
+            "&DirKostnPros=" + textBox2.Text +
+            "&IndirKostnPros=" + textBox3.Text +
+            "&FortjenestePros=" + textBox4.Text, UriKind.Relative)); 
+        }
+
+      
+
+
+    }
+}
