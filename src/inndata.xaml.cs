@@ -23,16 +23,16 @@ namespace Oppg_09
         }
 
         /// <summary>
-        /// Text boxes go into the query string unescaped, so a value holding '&amp;' or '=' splits
-        /// or renames a parameter on the result page.
+        /// Text boxes go into the query string escaped, so a value holding '&amp;' or '=' reaches
+        /// the result page whole.
         /// </summary>
         private void button1_Click(object sender, RoutedEventArgs e)
         {
             NavigationService.Navigate(new Uri("/utdata.xaml?" +
-            "Innkjopspris=" + textBox1.Text +
-            "&DirKostnPros=" + textBox2.Text +
-            "&IndirKostnPros=" + textBox3.Text +
-            "&FortjenestePros=" + textBox4.Text, UriKind.Relative)); 
+            "Innkjopspris=" + Uri.EscapeDataString(textBox1.Text) +
+            "&DirKostnPros=" + Uri.EscapeDataString(textBox2.Text) +
+            "&IndirKostnPros=" + Uri.EscapeDataString(textBox3.Text) +
+            "&FortjenestePros=" + Uri.EscapeDataString(textBox4.Text), UriKind.Relative)); 
         }
 
       

@@ -33,5 +33,15 @@ namespace Oppg_09.Tests
             string[] lines = Run(TextWriter.Null, "100", "10", "20", "25");
             Assert.Equal(new[] { "Priskalkyle", "Innkjøpspris", "Direkte kostnader (%)", "Indirekte kostnader (%)", "Fortjeneste (%)" }, lines.Skip(20));
         }
+
+        [Theory]
+        [InlineData("")]
+        [InlineData("5&")]
+        public void ParseErrorReachesTheBrowserPage(string price)
+        {
+            StringWriter error = new StringWriter();
+            Run(error, price, "10", "20", "25");
+            Assert.StartsWith("throw new Error(\"Unhandled Error in Silverlight Application The input string '" + price + "' was not in a correct format.", error.ToString());
+        }
     }
 }
