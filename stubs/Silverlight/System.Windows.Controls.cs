@@ -80,6 +80,11 @@ namespace System.Windows.Controls
 
     public class TextBox : FrameworkElement
     {
+        public TextBox()
+        {
+            Text = "";
+        }
+
         public string Text { get; set; }
     }
 
