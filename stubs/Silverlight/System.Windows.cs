@@ -1,7 +1,6 @@
 // Stand-in for the Silverlight runtime: only the members that src/ and the code generated from its
 // XAML call, and, for the host's part (example/), Application.Start and Button.OnClick.
 using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 using System.Windows.Controls;
 using System.Windows.Threading;
@@ -66,10 +65,7 @@ namespace System.Windows
 
         internal static XElement Xaml(Assembly assembly, string name)
         {
-            using (Stream stream = assembly.GetManifestResourceStream(name))
-            {
-                return XElement.Load(stream);
-            }
+            return XElement.Load(assembly.GetManifestResourceStream(name));
         }
 
         private static void AddChildren(object component, object parent, XElement xaml)
