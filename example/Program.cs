@@ -1,5 +1,4 @@
-// The start: does the browser plug-in's part. It starts Oppg_09.App, types the arguments into the
-// input page, clicks button1 on the next two pages shown, and prints each page shown.
+// The start, in the browser plug-in's place (see README.md).
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -37,7 +36,6 @@ namespace Oppg_09.Example
             return ((Panel)((Grid)Shown().Content).Children[0]).Children;
         }
 
-        // One line for each TextBlock and TextBox that holds text.
         private static void Print()
         {
             foreach (UIElement element in Elements())

@@ -19,39 +19,46 @@ namespace Oppg_09
             
         {
 
-            // float.Parse throws on empty or non-numeric input and uses the current culture, so
-            // the decimal separator depends on browser locale.
-            float Innkjopspris = float.Parse(this.NavigationContext.QueryString["Innkjopspris"]);
-            float DirKostnPros = float.Parse(this.NavigationContext.QueryString["DirKostnPros"]);
+            try
+            {
+                // float.Parse throws on empty or non-numeric input and uses the current culture, so
+                // the decimal separator depends on browser locale.
+                float Innkjopspris = float.Parse(this.NavigationContext.QueryString["Innkjopspris"]);
+                float DirKostnPros = float.Parse(this.NavigationContext.QueryString["DirKostnPros"]);
 
-            float DirKostnKr, DirKostnSumKr;
-            float IndirKostnPros = float.Parse(this.NavigationContext.QueryString["IndirKostnPros"]);
+                float DirKostnKr, DirKostnSumKr;
+                float IndirKostnPros = float.Parse(this.NavigationContext.QueryString["IndirKostnPros"]);
           
-            float IndirKostnKr, IndirKostnKrSumKr;
-            float FortjenestePros = float.Parse(this.NavigationContext.QueryString["FortjenestePros"]);
+                float IndirKostnKr, IndirKostnKrSumKr;
+                float FortjenestePros = float.Parse(this.NavigationContext.QueryString["FortjenestePros"]);
           
 
 
-            // Each percentage applies to the running total from the step before: 100 with 10%, 20%
-            // and 25% gives 110, then 132, then 165.
-            DirKostnKr = Innkjopspris * DirKostnPros / 100;
-            DirKostnSumKr = Innkjopspris + DirKostnKr;
-            IndirKostnKr = DirKostnSumKr * IndirKostnPros / 100;
-            IndirKostnKrSumKr = DirKostnSumKr + IndirKostnKr;
-            float FortjenestesKr = IndirKostnKrSumKr * FortjenestePros / 100;
-            float SalgspirsKr = IndirKostnKrSumKr + FortjenestesKr;
+                // Each percentage applies to the running total from the step before: 100 with 10%, 20%
+                // and 25% gives 110, then 132, then 165.
+                DirKostnKr = Innkjopspris * DirKostnPros / 100;
+                DirKostnSumKr = Innkjopspris + DirKostnKr;
+                IndirKostnKr = DirKostnSumKr * IndirKostnPros / 100;
+                IndirKostnKrSumKr = DirKostnSumKr + IndirKostnKr;
+                float FortjenestesKr = IndirKostnKrSumKr * FortjenestePros / 100;
+                float SalgspirsKr = IndirKostnKrSumKr + FortjenestesKr;
 
 
             
-            // The format shows two decimals with group separators, e.g. 1234.5 becomes "1,234.50"
-            // under an English culture.
-            textBlock9.Text = Innkjopspris.ToString("#,##0.00");
-            textBlock10.Text = DirKostnKr.ToString("#,##0.00");
-            textBlock11.Text = DirKostnSumKr.ToString("#,##0.00");
-            textBlock12.Text = IndirKostnKr.ToString("#,##0.00");
-            textBlock13.Text = IndirKostnKrSumKr.ToString("#,##0.00");
-            textBlock14.Text = FortjenestesKr.ToString("#,##0.00");
-            textBlock15.Text = SalgspirsKr.ToString("#,##0.00");
+                // The format shows two decimals with group separators, e.g. 1234.5 becomes "1,234.50"
+                // under an English culture.
+                textBlock9.Text = Innkjopspris.ToString("#,##0.00");
+                textBlock10.Text = DirKostnKr.ToString("#,##0.00");
+                textBlock11.Text = DirKostnSumKr.ToString("#,##0.00");
+                textBlock12.Text = IndirKostnKr.ToString("#,##0.00");
+                textBlock13.Text = IndirKostnKrSumKr.ToString("#,##0.00");
+                textBlock14.Text = FortjenestesKr.ToString("#,##0.00");
+                textBlock15.Text = SalgspirsKr.ToString("#,##0.00");
+            }
+            catch (FormatException ex)
+            {
+                textBlock16.Text = ex.Message;
+            }
 
         }
 

@@ -1,5 +1,4 @@
-// Stand-in for the Silverlight runtime: only the members that src/ and the code generated from its
-// XAML call, and, for the host's part (example/), Application.Start and Button.OnClick.
+// Stand-in for the Silverlight runtime: the members that src/, its generated code and example/ call.
 using System.Collections.Generic;
 using System.Reflection;
 using System.Windows.Controls;
@@ -35,7 +34,7 @@ namespace System.Windows
             });
         }
 
-        // Runs the application's code for one action of the host, then what Dispatcher.BeginInvoke was handed.
+        // One action of the host, then the Dispatcher's queue.
         internal static void Run(Action action)
         {
             try
