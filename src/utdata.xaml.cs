@@ -41,7 +41,7 @@ namespace Oppg_09
                 IndirKostnKr = DirKostnSumKr * IndirKostnPros / 100;
                 IndirKostnKrSumKr = DirKostnSumKr + IndirKostnKr;
                 float FortjenestesKr = IndirKostnKrSumKr * FortjenestePros / 100;
-                float SalgspirsKr = IndirKostnKrSumKr + FortjenestesKr;
+                float SalgsprisKr = IndirKostnKrSumKr + FortjenestesKr;
 
 
             
@@ -53,7 +53,7 @@ namespace Oppg_09
                 textBlock12.Text = IndirKostnKr.ToString("#,##0.00");
                 textBlock13.Text = IndirKostnKrSumKr.ToString("#,##0.00");
                 textBlock14.Text = FortjenestesKr.ToString("#,##0.00");
-                textBlock15.Text = SalgspirsKr.ToString("#,##0.00");
+                textBlock15.Text = SalgsprisKr.ToString("#,##0.00");
             }
             catch (FormatException ex)
             {
